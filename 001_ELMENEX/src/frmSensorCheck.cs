@@ -71,6 +71,9 @@ namespace ELMENEX
         /// </summary>
         private System.Collections.ArrayList m_arrNewMagneticAndAccelerationCheckData_ay = new System.Collections.ArrayList();
 
+        /// <summary>
+        /// 校准加速度计Y轴数据
+        /// </summary>
         public System.Collections.ArrayList NewMagneticAndAccelerationCheckData_ay
         {
             get { return m_arrNewMagneticAndAccelerationCheckData_ay; }
@@ -81,6 +84,9 @@ namespace ELMENEX
         /// </summary>
         private System.Collections.ArrayList m_arrNewMagneticAndAccelerationCheckData_az = new System.Collections.ArrayList();
 
+        /// <summary>
+        /// 校准加速度计Z轴数据
+        /// </summary>
         public System.Collections.ArrayList NewMagneticAndAccelerationCheckData_az
         {
             get { return m_arrNewMagneticAndAccelerationCheckData_az; }

@@ -129,7 +129,7 @@ namespace ELMENEX.ProtocalClass
             }
 
             byte byteCheck = 0;
-            for (int n = 1; n <= sendMessageBody.Length + 11; n++)
+            for (int n = 1; n <= sendMessageBody.Length + 13; n++)
             {
                 byteCheck = Convert.ToByte(byteCheck ^ byteSendContent_NoPack[n]);//校验和的值
             }
@@ -193,7 +193,7 @@ namespace ELMENEX.ProtocalClass
 
 
             byte byteCheck = 0;
-            for (int n = 1; n <= sendMessageBody.Length + 15; n++)
+            for (int n = 1; n <= sendMessageBody.Length + 17; n++)
             {
                 byteCheck = Convert.ToByte(byteCheck ^ byteSendContent_NoPack[n]);//校验和的值
             }

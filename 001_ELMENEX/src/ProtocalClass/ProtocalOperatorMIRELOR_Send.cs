@@ -39,7 +39,7 @@ namespace ELMENEX.ProtocalClass
             else
                 nDataLen = sctSUD.UpgradeData.Length - (sctSUD.CurrentPackageNo - 1) * sctSUD.DataPackageSize;
 
-            byte[] data = new byte[6 + sctSUD.ProgramVersion.Length + nDataLen];
+            byte[] data = new byte[6 + GetStringBytes(sctSUD.ProgramVersion).Length + nDataLen];
             data[0] = sctSUD.UpgradeType;               // 升级类型
             byte[] arrPV = GetStringBytes(sctSUD.ProgramVersion);
             data[1] = (byte)arrPV.Length;               // 程序版本号字节数
@@ -63,7 +63,7 @@ namespace ELMENEX.ProtocalClass
         }
         public byte[] SendPrepareUpgrade(StructSendPrepareUpgrade sctSPU, byte[] arrASPVID, byte[] arrMessageSequNo)
         {
-            byte[] data = new byte[7 + sctSPU.ProgramVersion.Length];
+            byte[] data = new byte[7 + GetStringBytes(sctSPU.ProgramVersion).Length];
             data[0] = sctSPU.UpgradeType;               // 升级类型
             byte[] arrPV = GetStringBytes(sctSPU.ProgramVersion);
             data[1] = (byte)arrPV.Length;          // 程序版本号字节数
