@@ -115,15 +115,19 @@ namespace ELMENEX
                     FileStream fs = readfile.Create();
                     fs.Close();
                 }
-                FileStream fr = new FileStream(filePathName, FileMode.Create, FileAccess.ReadWrite);
-                StreamWriter sr = new StreamWriter(fr, System.Text.Encoding.Default);
-                sr.Write(writeWord);
-                sr.Flush();
-                sr.Close();
-                fr.Close();
+                using (FileStream fr = new FileStream(filePathName, FileMode.Create, FileAccess.ReadWrite))
+                using (StreamWriter sr = new StreamWriter(fr, System.Text.Encoding.Default))
+                {
+                    sr.Write(writeWord);
+                    sr.Flush();
+                    sr.Close();
+                    fr.Close();
+                }
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
         /// <summary>
         /// Append write.
@@ -134,15 +138,19 @@ namespace ELMENEX
         {
             try
             {
-                FileStream fs = new FileStream(filePathName, FileMode.Append, FileAccess.Write);
-                StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
-                sw.Write(writeWord);
-                sw.Flush();
-                sw.Close();
-                fs.Close();
+                using (FileStream fs = new FileStream(filePathName, FileMode.Append, FileAccess.Write))
+                using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default))
+                {
+                    sw.Write(writeWord);
+                    sw.Flush();
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
         /// <summary>
         /// Read all content from file.

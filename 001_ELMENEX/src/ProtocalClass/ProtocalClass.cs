@@ -31,12 +31,12 @@ namespace ELMENEX.ProtocalClass
             int nDestIndex = 0;
             for (int i = 0; i <= arrSource.Length - 1; i++)
             {
-                if (arrSource[i] == Convert.ToByte(0x7b) && arrSource[i + 1] == 1)
+                if (arrSource[i] == Convert.ToByte(0x7b) && i < arrSource.Length - 1 && arrSource[i + 1] == 1)
                 {
                     arrDest[nDestIndex] = Convert.ToByte(0x7a);
                     i += 1;
                 }
-                else if (arrSource[i] == Convert.ToByte(0x7b) && arrSource[i + 1] == 2)
+                else if (arrSource[i] == Convert.ToByte(0x7b) && i < arrSource.Length - 1 && arrSource[i + 1] == 2)
                 {
                     arrDest[nDestIndex] = Convert.ToByte(0x7b);
                     i += 1;
