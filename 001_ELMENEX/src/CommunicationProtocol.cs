@@ -295,8 +295,8 @@ namespace ELMENEX
         public static byte[] GetProtocolData_SetSensorParam(SensorParam sp)
         {
             byte[] src = new byte[13];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
+            src[0] = 0x7A;
+            src[1] = 0x7B;
             src[2] = 0x0B;  // 11
             src[3] = 0xB2;
             src[4] = (byte)sp.AcceleraionRange;
@@ -316,7 +316,7 @@ namespace ELMENEX
         /// <returns>固定格式的通信帧的字节流</returns>
         public static byte[] GetProtocolData_GetSensorParam()
         {
-            return new byte[] { (byte)'z', (byte)'{', 0x04, 0xB5, 0xB1, 0xBB };
+            return new byte[] { 0x7A, 0x7B, 0x04, 0xB5, 0xB1, 0xBB };
         }
         /// <summary>
         /// 启动校正
@@ -326,8 +326,8 @@ namespace ELMENEX
         public static byte[] GetProtocolData_Check(EnumCheckType checkType)
         {
             byte[] src = new byte[7];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
+            src[0] = 0x7A;
+            src[1] = 0x7B;
             src[2] = 0x05;
             src[3] = 0xB3;
             src[4] = (byte)checkType;
@@ -349,9 +349,9 @@ namespace ELMENEX
             sod.DataType = data[3];
             
             // x axis acceleraion
-            int acc = ((data[4]&0xFF)<<8) + (data[5]&0xFF);
-            if (((acc & 0x8000) >> 15) == 1)
-                acc = (-1) * (acc & 0x7FFF);
+            int accx = ((data[4]&0xFF)<<8) + (data[5]&0xFF);
+            if (((accx & 0x8000) >> 15) == 1)
+                accx = (-1) * (accx & 0x7FFF);
             // y axis acceleraion
             int accy = ((data[6] & 0xFF) << 8) + (data[7] & 0xFF);
             if (((accy & 0x8000) >> 15) == 1)
@@ -362,9 +362,9 @@ namespace ELMENEX
                 accz = (-1) * (accz & 0x7FFF);
 
             // x axis palstance
-            int pal = ((data[10] & 0xFF) << 8) + (data[11] & 0xFF);
-            if (((pal & 0x8000) >> 15) == 1)
-                pal = (-1) * (pal & 0x7FFF);
+            int pax = ((data[10] & 0xFF) << 8) + (data[11] & 0xFF);
+            if (((pax & 0x8000) >> 15) == 1)
+                pax = (-1) * (pax & 0x7FFF);
             // y axis palstance
             int pay = ((data[12] & 0xFF) << 8) + (data[13] & 0xFF);
             if (((pay & 0x8000) >> 15) == 1)
@@ -374,11 +374,11 @@ namespace ELMENEX
             if (((paz & 0x8000) >> 15) == 1)
                 paz = (-1) * (paz & 0x7FFF);
 
-            sod.Ax = acc;
+            sod.Ax = accx;
             sod.Ay = accy;
             sod.Az = accz;
 
-            sod.Px = pal;
+            sod.Px = pax;
             sod.Py = pay;
             sod.Pz = paz;
 
@@ -397,26 +397,26 @@ namespace ELMENEX
             sod.DataLen = data[2];
             sod.DataType = data[3];
 
-            int jou = ((data[4] & 0xFF) << 16) + ((data[5] & 0xFF) << 8) +(data[6] & 0xFF);
-            if (((jou & 0x800000) >> 23) == 1)
-                jou = (-1) * (jou & 0x7FFFFF);
-            double zhou = jou / 10000.0;
+            int pitchRaw = ((data[4] & 0xFF) << 16) + ((data[5] & 0xFF) << 8) +(data[6] & 0xFF);
+            if (((pitchRaw & 0x800000) >> 23) == 1)
+                pitchRaw = (-1) * (pitchRaw & 0x7FFFFF);
+            double pitch = pitchRaw / 10000.0;
 
-            int chai = ((data[7] & 0xFF) << 16) + ((data[8] & 0xFF) << 8) + (data[9] & 0xFF);
-            if (((chai & 0x800000) >> 23) == 1)
-                chai = (-1) * (chai & 0x7FFFFF);
-            double dao = chai / 10000.0;
+            int rollRaw = ((data[7] & 0xFF) << 16) + ((data[8] & 0xFF) << 8) + (data[9] & 0xFF);
+            if (((rollRaw & 0x800000) >> 23) == 1)
+                rollRaw = (-1) * (rollRaw & 0x7FFFFF);
+            double roll = rollRaw / 10000.0;
 
-            int fu = ((data[10] & 0xFF) << 16) + ((data[11] & 0xFF)<< 8) + (data[12] & 0xFF);
-            if (((fu & 0x800000) >> 23) == 1)
-                fu = (-1) * (fu & 0x7FFFFF);
-            double yang = fu / 10000.0;
+            int dipRaw = ((data[10] & 0xFF) << 16) + ((data[11] & 0xFF)<< 8) + (data[12] & 0xFF);
+            if (((dipRaw & 0x800000) >> 23) == 1)
+                dipRaw = (-1) * (dipRaw & 0x7FFFFF);
+            double dip = dipRaw / 10000.0;
 
             int speed = ((data[13] & 0xFF) << 8) + (data[14] & 0xFF);
 
-            sod.Pitch = zhou;
-            sod.Roll = dao;
-            sod.Dip = yang;
+            sod.Pitch = pitch;
+            sod.Roll = roll;
+            sod.Dip = dip;
             sod.cacuSpeed = speed;
             return sod;
         }
@@ -495,8 +495,8 @@ namespace ELMENEX
             else
                 nBytesNum = upgradeDataPackageSize;
             byte[] src = new byte[nBytesNum + 13];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
+            src[0] = 0x7A;
+            src[1] = 0x7B;
             src[2] = (byte)(((nBytesNum + 11) & 0xFF00) >> 8);     // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[3] = (byte)((nBytesNum + 11) & 0xFF);
             src[4] = 0xB7;
@@ -506,13 +506,13 @@ namespace ELMENEX
             src[8] = (byte)(currentPackageNo & 0xFF);
             src[9] = (byte)((nBytesNum & 0xFF00) >> 8);     // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[10] = (byte)(nBytesNum & 0xFF);
-            byte checkys = (byte)(src[2] ^ src[3] ^ src[4] ^ src[5] ^ src[6]^ src[7]^ src[8]^ src[9] ^ src[10]);
+            byte checksum = (byte)(src[2] ^ src[3] ^ src[4] ^ src[5] ^ src[6]^ src[7]^ src[8]^ src[9] ^ src[10]);
             for (int i=0;i<nBytesNum;i++)
             {
                 src[11 + i] = arrBinData[(currentPackageNo - 1) * upgradeDataPackageSize + i];
-                checkys = (byte)(checkys ^ src[11 + i]);
+                checksum = (byte)(checksum ^ src[11 + i]);
             }
-            src[11 + nBytesNum] = checkys;
+            src[11 + nBytesNum] = checksum;
             src[12 + nBytesNum] = 0xBB;
             return src;
         }
@@ -523,8 +523,8 @@ namespace ELMENEX
         public static byte[] GetProtocolData_PrepareUpgradeProgram(byte[] arrDeviceType,byte[] arrProgramVersion,long totalBytes)
         {
             byte[] src = new byte[15];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
+            src[0] = 0x7A;
+            src[1] = 0x7B;
             src[2] = 13;
             src[3] = 0xB6;
             src[4] = arrDeviceType[0];
@@ -547,8 +547,8 @@ namespace ELMENEX
         public static byte[] GetProtocolData_UpgradeProgramDone(int result)
         {
             byte[] src = new byte[8];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
+            src[0] = 0x7A;
+            src[1] = 0x7B;
             src[2] = 0x00;
             src[3] = 0x06;
             src[4] = 0xB6;
@@ -592,10 +592,10 @@ namespace ELMENEX
             int w1, int w2, int w3)
         {
             byte[] src = new byte[65];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
-            src[2] = (byte)63;
-            src[3] = (byte)0xB9;
+            src[0] = 0x7A;
+            src[1] = 0x7B;
+            src[2] = 63;
+            src[3] = 0xB9;
 
             src[4] = (byte)((p1 & 0xFF00) >> 8);      // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[5] = (byte)(p1 & 0xFF);
@@ -660,10 +660,10 @@ namespace ELMENEX
             src[60] = (byte)((w3 & 0xFF0000) >> 16);      // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[61] = (byte)((w3 & 0xFF00) >> 8);     // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[62] = (byte)(w3 & 0xFF);
-            byte jy = 0;
+            byte checksum = 0;
             for (int i = 0; i <= 60; i++)
-                jy = (byte)(jy^src[2+i]);
-            src[63] = (byte)jy;      
+                checksum = (byte)(checksum^src[2+i]);
+            src[63] = checksum;      
             src[64] = 0xBB;
             return src;
         }
@@ -702,10 +702,10 @@ namespace ELMENEX
             if (OFFz < 0)
                 OFFz1 = (-1) * OFFz;
             byte[] src = new byte[24];
-            src[0] = (byte)'z';
-            src[1] = (byte)'{';
-            src[2] = (byte)(22);
-            src[3] = (byte)0xB4;
+            src[0] = 0x7A;
+            src[1] = 0x7B;
+            src[2] = 22;
+            src[3] = 0xB4;
 
             src[4] = (byte)(((int)(Kx1 * 1000000) & 0xFF00) >> 8);      // ">>"右移操作符， "&"与操作符，"<<"左移操作符
             src[5] = (byte)((int)(Kx1 * 1000000) & 0xFF);
@@ -744,10 +744,10 @@ namespace ELMENEX
             if (OFFz < 0)
                 src[20] = (byte)(src[20] | 0x80);            
 
-            byte jy = 0;
+            byte checksum = 0;
             for (int i = 0; i <= 20; i++)
-                jy = (byte)(jy ^ src[2 + i]);
-            src[22] = (byte)jy;
+                checksum = (byte)(checksum ^ src[2 + i]);
+            src[22] = checksum;
             src[23] = 0xBB;
             return src;
         }
