@@ -65,14 +65,14 @@ namespace ELMENEX
             System.Windows.Forms.Control[] ctlArray = m_form.Controls.Find(key, true);
             if (ctlArray.Length > 0)
             {
-                System.Windows.Forms.ListBox value2 = ctlArray[0] as System.Windows.Forms.ListBox;
-                if (value2 != null)
+                System.Windows.Forms.ListBox listBox = ctlArray[0] as System.Windows.Forms.ListBox;
+                if (listBox != null)
                 {
-                    nIndex = value2.Items.Add(value);
+                    nIndex = listBox.Items.Add(value);
                 }
 
                 if (isRefreshListImmediately)
-                    value2.Refresh();
+                    listBox.Refresh();
             }
 
             return nIndex;
@@ -86,14 +86,14 @@ namespace ELMENEX
             System.Windows.Forms.Control[] ctlArray = m_form.Controls.Find(key, true);
             if (ctlArray.Length > 0)
             {
-                System.Windows.Forms.ListBox value2 = ctlArray[0] as System.Windows.Forms.ListBox;
-                if (value2 != null)
+                System.Windows.Forms.ListBox listBox = ctlArray[0] as System.Windows.Forms.ListBox;
+                if (listBox != null)
                 {
-                    value2.Items[index] = value;
+                    listBox.Items[index] = value;
                 }
 
                 if (isRefreshListImmediately)
-                    value2.Refresh();
+                    listBox.Refresh();
             }
         }
 
@@ -106,10 +106,10 @@ namespace ELMENEX
             System.Windows.Forms.Control[] ctlArray = m_form.Controls.Find(key, true);
             if (ctlArray.Length > 0)
             {
-                System.Windows.Forms.ListBox ctlLab = ctlArray[0] as System.Windows.Forms.ListBox;
-                if (ctlLab != null)
+                System.Windows.Forms.ListBox listBox = ctlArray[0] as System.Windows.Forms.ListBox;
+                if (listBox != null)
                 {
-                    ctlLab.Items.Clear();
+                    listBox.Items.Clear();
                 }
             }
         }
@@ -141,8 +141,7 @@ namespace ELMENEX
         /// <returns></returns>
         private int AddListBoxInfo(string value, string listBoxID, bool isRefreshListImmediately)
         {
-            int retValue = Convert.ToInt32(m_form.Invoke(m_listBoxAdd, new object[3] {value, listBoxID, isRefreshListImmediately}));
-            return retValue;
+            return Convert.ToInt32(m_form.Invoke(m_listBoxAdd, new object[3] {value, listBoxID, isRefreshListImmediately}));
         }
 
         /// <summary>
@@ -154,8 +153,7 @@ namespace ELMENEX
         /// <returns></returns>
         private int UpdateListBoxInfo(int index,string value, string listBoxID, bool isRefreshListImmediately)
         {
-            int retValue = Convert.ToInt32(m_form.Invoke(m_listBoxUpdate, new object[4] { index,value, listBoxID, isRefreshListImmediately }));
-            return retValue;
+            return Convert.ToInt32(m_form.Invoke(m_listBoxUpdate, new object[4] { index,value, listBoxID, isRefreshListImmediately }));
         }
 
         /// <summary>
@@ -184,8 +182,7 @@ namespace ELMENEX
         /// <returns></returns>
         public int AddGateStateLog(string value)
         {
-            int retValue = AddListBoxInfo(value, "lstBoxGateState", true);
-            return retValue;
+            return AddListBoxInfo(value, "lstBoxGateState", true);
         }
 
         /// <summary>
