@@ -109,19 +109,19 @@ namespace ELMENEX
         {
             try
             {
-                FileInfo readfile = new FileInfo(filePathName);
-                if (!readfile.Exists)
+                FileInfo newfile = new FileInfo(filePathName);
+                if (!newfile.Exists)
                 {
-                    FileStream fs = readfile.Create();
+                    FileStream fs = newfile.Create();
                     fs.Close();
                 }
-                using (FileStream fr = new FileStream(filePathName, FileMode.Create, FileAccess.ReadWrite))
-                using (StreamWriter sr = new StreamWriter(fr, System.Text.Encoding.Default))
+                using (FileStream fs = new FileStream(filePathName, FileMode.Create, FileAccess.ReadWrite))
+                using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default))
                 {
-                    sr.Write(writeWord);
-                    sr.Flush();
-                    sr.Close();
-                    fr.Close();
+                    sw.Write(writeWord);
+                    sw.Flush();
+                    sw.Close();
+                    fs.Close();
                 }
             }
             catch
@@ -172,7 +172,7 @@ namespace ELMENEX
                 {
                     FileStream fr = new FileStream(filePathName, FileMode.Open, FileAccess.Read);
                     StreamReader sr = new StreamReader(fr, System.Text.Encoding.Default);
-                    data = sr.ReadToEnd().ToString();
+                    data = sr.ReadToEnd();
                     fr.Close();
                     sr.Close();
                 }
